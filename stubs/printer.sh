@@ -9,7 +9,7 @@ if ! command -v cupsd >/dev/null || [ ! -x /usr/lib/cups/backend/cups-pdf ] || !
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf poppler-utils >/dev/null
 fi
 mkdir -p "$out"
-# One fixed folder for all users, and the job id before each name so no PDF overwrites another.
+# One fixed folder for all users, and the job id in each name so no PDF overwrites another.
 sed -i -e "s|^#\?Out .*|Out $out|" -e "s|^#\?Label .*|Label 1|" /etc/cups/cups-pdf.conf
 if ! pgrep -x cupsd >/dev/null; then
     setsid cupsd </dev/null >/dev/null 2>&1

@@ -16,26 +16,21 @@ namespace Zen.Barcode
     {
         public static BarcodeDraw GetSymbology(BarcodeSymbology symbology)
         {
-            return new BarcodeDraw(BarcodeFormat.CODE_128);
+            return new BarcodeDraw();
         }
     }
     /// <summary>
-    /// Draws one symbology's barcode as an image.
+    /// Draws a Code128 barcode, the only symbology there is, as an image.
     /// </summary>
     public class BarcodeDraw
     {
-        private BarcodeFormat _format;
-        internal BarcodeDraw(BarcodeFormat format)
-        {
-            _format = format;
-        }
         /// <summary>
         /// Black bars on white, one pixel a module, maxHeight pixels high.
         /// </summary>
         public Image Draw(string text, int maxHeight)
         {
             BarcodeWriter writer = new BarcodeWriter();
-            writer.Format = _format;
+            writer.Format = BarcodeFormat.CODE_128;
             writer.Options = new EncodingOptions { Height = maxHeight, PureBarcode = true };
             return writer.Write(text);
         }
