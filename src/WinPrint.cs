@@ -200,6 +200,7 @@ namespace WinPrinting
             {
                 System.Drawing.Image logoImage = System.Drawing.Image.FromFile(_logo);
                 e.Graphics.DrawImage(logoImage, (intDocumentSize - logoImage.Width) / 2, intTop, logoImage.Width, logoImage.Height);
+                logoImage.Dispose();
                 // Moves down by a fixed 80 units (two large offsets), whatever the image's real
                 // height, so a taller logo can overlap the brand name.
                 intTop = intTop + intOffset_Large + intOffset_Large;
@@ -383,6 +384,7 @@ namespace WinPrinting
                         // stretched width. A 100-wide image is drawn 120 wide at x = (200 - 120) /
                         // 2 = 40.
                         e.Graphics.DrawImage(img1, (intDocumentSize - (img1.Width * 1.2f)) / 2, intTop, img1.Width * 1.2f ,  img1.Height);
+                        img1.Dispose();
                         // Advances by the requested bar height, not by the returned image's
                         // height.
                         intTop += intBarcodeHeight;
