@@ -379,12 +379,12 @@ namespace WinPrinting
                         // Code128 is used for the ticket's barcode string, and the same string is
                         // printed as text underneath it.
                         BarcodeDraw barcode = BarcodeDrawFactory.GetSymbology(BarcodeSymbology.Code128);
-                        System.Drawing.Image img1 = barcode.Draw(_barcode, intBarcodeHeight);
+                        System.Drawing.Image barcodeImage = barcode.Draw(_barcode, intBarcodeHeight);
                         // The image is stretched to 1.2 times its width and centred on that
                         // stretched width. A 100-wide image is drawn 120 wide at x = (200 - 120) /
                         // 2 = 40.
-                        e.Graphics.DrawImage(img1, (intDocumentSize - (img1.Width * 1.2f)) / 2, intTop, img1.Width * 1.2f ,  img1.Height);
-                        img1.Dispose();
+                        e.Graphics.DrawImage(barcodeImage, (intDocumentSize - (barcodeImage.Width * 1.2f)) / 2, intTop, barcodeImage.Width * 1.2f ,  barcodeImage.Height);
+                        barcodeImage.Dispose();
                         // Advances by the requested bar height, not by the returned image's
                         // height.
                         intTop += intBarcodeHeight;
