@@ -19,7 +19,7 @@ namespace WinPrinting
         private Font _printFontDetailsData = new Font("Arial", 9, FontStyle.Bold);
         private Font _printFontReportDatasBold = new Font("Arial", 9, FontStyle.Bold);
         private Font _printFontSmall = new Font("Arial", 7, FontStyle.Bold);
-        private Font _printBarcode = new Font("Arial", 10, FontStyle.Bold);
+        private Font _printFontBarcode = new Font("Arial", 10, FontStyle.Bold);
         /// <summary>
         /// Used both as the page margin and as the left x of every left-aligned line. PrintDocument
         /// margins are in hundredths of an inch, so 10 is a tenth of an inch.
@@ -389,8 +389,8 @@ namespace WinPrinting
                         // height.
                         intTop += intBarcodeHeight;
 
-                        stringSize = e.Graphics.MeasureString(_barcode, _printBarcode);
-                        e.Graphics.DrawString(_barcode, _printBarcode, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, intTop);
+                        stringSize = e.Graphics.MeasureString(_barcode, _printFontBarcode);
+                        e.Graphics.DrawString(_barcode, _printFontBarcode, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, intTop);
                         intTop += intOffset_Small;
 
                     }
