@@ -11,10 +11,12 @@ fi
 mkdir -p "$out"
 # One fixed folder for all users, and the job id in each name so no PDF overwrites another.
 sed -i -e "s|^#\?Out .*|Out $out|" -e "s|^#\?Label .*|Label 1|" /etc/cups/cups-pdf.conf
-if ! pgrep -x cupsd >/dev/null; then
+# lpstat -r exits 0 either way, and pgrep also finds a dead cupsd; only its words tell.
+running() { LC_ALL=C lpstat -r 2>/dev/null | grep -q "is running"; }
+if ! running; then
     setsid cupsd </dev/null >/dev/null 2>&1
 fi
-for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
+for i in $(seq 50); do running && break; sleep 0.2; done
 lpadmin -p WinPrint -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d WinPrint
 echo "printer WinPrint ready; PDFs land in $out"
